@@ -1,0 +1,52 @@
+using System;
+using UnityEngine;
+namespace SDK
+{
+	/// <summary>
+	/// Per-type singleton. GetInstance creates it on first use on its own GameObject, which is kept
+	/// across scene loads.
+	/// </summary>
+	public class SDKSingleton<T> : MonoBehaviour where T : SDKSingleton<T>
+	{
+		private static T _instance = default(T);
+
+		private static GameObject _owner = null;
+
+		public static T GetInstance()
+		{
+			if (SDKSingleton<T>._instance == null)
+			{
+				SDKSingleton<T>._owner = new GameObject("[" + typeof(T) + " Singleton] ");
+				UnityEngine.Object.DontDestroyOnLoad(SDKSingleton<T>._owner);
+				SDKSingleton<T>._instance = (T)((object)SDKSingleton<T>._owner.AddComponent(typeof(T)));
+			}
+			return SDKSingleton<T>._instance;
+		}
+
+		public static void DestroyInstance()
+		{
+			// Destroys only the component. The owner GameObject stays, and the next GetInstance
+			// builds a fresh one.
+			UnityEngine.Object.Destroy(SDKSingleton<T>._instance);
+			SDKSingleton<T>._instance = (T)((object)null);
+		}
+
+		protected virtual void Awake()
+		{
+			if (SDKSingleton<T>._instance == null)
+			{
+				SDKSingleton<T>._instance = (T)((object)this);
+			}
+		}
+
+		protected virtual void OnDestroy()
+		{
+			// Clears the slot only for the registered instance, so destroying a duplicate keeps
+			// the live one reachable.
+			if (SDKSingleton<T>._instance == this)
+			{
+				SDKSingleton<T>._instance = (T)((object)null);
+			}
+		}
+	}
+}
