@@ -127,5 +127,37 @@ namespace SDK
             return PolyBaseApi.getAbtConfig(placeId);
         }
         #endregion 扩展接口
+
+
+        #region 回调
+        // 广告SDK的回调可能来自其他线程, 先入队, 由Update在主线程派发.
+        void _OnInitFinished(bool succeed, string message) { callbackQueue.Enqueue(() => RaiseInitFinished(succeed, message)); }
+
+        void _OnRewardVideoLoadSucceed(string placeId, string message) { callbackQueue.Enqueue(() => RaiseRewardVideoLoadSucceed(placeId)); }
+
+        void _OnRewardVideoLoadFailed(string placeId, string message) { callbackQueue.Enqueue(() => RaiseRewardVideoLoadFailed(placeId)); }
+
+        void _OnRewardVideoShow(string placeId, string message) { callbackQueue.Enqueue(() => RaiseRewardVideoShow(placeId)); }
+
+        void _OnRewardVideoClick(string placeId, string message) { callbackQueue.Enqueue(() => RaiseRewardVideoClick(placeId)); }
+
+        void _OnRewardVideoReward(string placeId, string message) { callbackQueue.Enqueue(() => RaiseRewardVideoReward(placeId)); }
+
+        void _OnRewardVideoAbandon(string placeId, string message) { callbackQueue.Enqueue(() => RaiseRewardVideoAbandon(placeId)); }
+
+        void _OnRewardVideoClose(string placeId, string message) { callbackQueue.Enqueue(() => RaiseRewardVideoClose(placeId)); }
+
+        void _OnInterstitialShow(string placeId, string message) { callbackQueue.Enqueue(() => RaiseInterstitialShow(placeId)); }
+
+        void _OnInterstitialClick(string placeId, string message) { callbackQueue.Enqueue(() => RaiseInterstitialClick(placeId)); }
+
+        void _OnInterstitialClose(string placeId, string message) { callbackQueue.Enqueue(() => RaiseInterstitialClose(placeId)); }
+
+        void _OnBannerShow(string placeId, string message) { callbackQueue.Enqueue(() => RaiseBannerShow(placeId)); }
+
+        void _OnBannerClick(string placeId, string message) { callbackQueue.Enqueue(() => RaiseBannerClick(placeId)); }
+
+        void _OnBannerRemove(string placeId, string message) { callbackQueue.Enqueue(() => RaiseBannerRemove(placeId)); }
+        #endregion 回调
     }
 }

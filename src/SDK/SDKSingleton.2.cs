@@ -6,7 +6,7 @@ namespace SDK
 	/// Per-type singleton. GetInstance creates it on first use on its own GameObject, which is kept
 	/// across scene loads.
 	/// </summary>
-	public class SDKSingleton<T> : MonoBehaviour where T : SDKSingleton<T>
+	public partial class SDKSingleton<T> : MonoBehaviour where T : SDKSingleton<T>
 	{
 		private static T _instance = default(T);
 
@@ -29,14 +29,6 @@ namespace SDK
 			// builds a fresh one.
 			UnityEngine.Object.Destroy(SDKSingleton<T>._instance);
 			SDKSingleton<T>._instance = (T)((object)null);
-		}
-
-		protected virtual void Awake()
-		{
-			if (SDKSingleton<T>._instance == null)
-			{
-				SDKSingleton<T>._instance = (T)((object)this);
-			}
 		}
 
 		protected virtual void OnDestroy()

@@ -8,7 +8,7 @@ namespace XLua.CSObjectWrap
     public class SDKTalkingDataHandlerWrap
     {
         /// <summary>
-        /// This registers the instance methods on the object metatable. The count of 14 passed to
+        /// This registers the instance methods in the method table. The count of 14 passed to
         /// BeginObjectRegister must equal the number of RegisterFunc calls that follow. If you add
         /// or remove a method, update that count too.
         /// </summary>
@@ -19,20 +19,20 @@ namespace XLua.CSObjectWrap
             Utils.BeginObjectRegister(type, L, translator, 0, 14, 0, 0, -1);
 			
 			
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "Init", _m_Init);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "GetOpenId", _m_GetOpenId);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "SetLevel", _m_SetLevel);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "SetGameServer", _m_SetGameServer);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "ChargeRequest", _m_ChargeRequest);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "ChargeSuccess", _m_ChargeSuccess);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "Purchase", _m_Purchase);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "UseItem", _m_UseItem);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "Submit", _m_Submit);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "FaceBookLogin", _m_FaceBookLogin);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "GuestLogin", _m_GuestLogin);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "LogPayment", _m_LogPayment);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "Log", _m_Log);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "Count", _m_Count);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "Init", _m_Init);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "GetOpenId", _m_GetOpenId);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "SetLevel", _m_SetLevel);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "SetGameServer", _m_SetGameServer);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "ChargeRequest", _m_ChargeRequest);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "ChargeSuccess", _m_ChargeSuccess);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "Purchase", _m_Purchase);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "UseItem", _m_UseItem);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "Submit", _m_Submit);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "FaceBookLogin", _m_FaceBookLogin);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "GuestLogin", _m_GuestLogin);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "LogPayment", _m_LogPayment);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "Log", _m_Log);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "Count", _m_Count);
 			
 			
 			Utils.EndObjectRegister(type, L, translator, null, null,

@@ -16,13 +16,13 @@ namespace XLua.CSObjectWrap
             Utils.BeginObjectRegister(type, L, translator, 0, 7, 0, 0, -1);
 			
 			
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "SetLevel", _m_SetLevel);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "SetGameServer", _m_SetGameServer);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "ChargeRequest", _m_ChargeRequest);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "ChargeSuccess", _m_ChargeSuccess);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "Purchase", _m_Purchase);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "UseItem", _m_UseItem);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "Submit", _m_Submit);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "SetLevel", _m_SetLevel);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "SetGameServer", _m_SetGameServer);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "ChargeRequest", _m_ChargeRequest);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "ChargeSuccess", _m_ChargeSuccess);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "Purchase", _m_Purchase);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "UseItem", _m_UseItem);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "Submit", _m_Submit);
 			
 			
 			Utils.EndObjectRegister(type, L, translator, null, null,

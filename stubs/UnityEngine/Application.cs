@@ -1,0 +1,34 @@
+// Stand-in for the Unity engine's Application, SystemInfo and the small types the project names.
+using System;
+using System.IO;
+
+namespace UnityEngine
+{
+    public static class Application
+    {
+        /// <summary>The package name; the host may set it.</summary>
+        public static string identifier { get; set; } = "com.DefaultCompany.Game";
+    }
+
+    public static class SystemInfo
+    {
+        /// <summary>This machine's id (/etc/machine-id), or the host's setting UNITY_DEVICE_ID.</summary>
+        public static string deviceUniqueIdentifier { get; set; } = ReadDeviceId();
+
+        private static string ReadDeviceId()
+        {
+            string id = Environment.GetEnvironmentVariable("UNITY_DEVICE_ID");
+            if (string.IsNullOrEmpty(id) && File.Exists("/etc/machine-id")) id = File.ReadAllText("/etc/machine-id").Trim();
+            return string.IsNullOrEmpty(id) ? Environment.MachineName : id;
+        }
+    }
+
+    public class Texture : Object
+    {
+    }
+
+    [AttributeUsage(AttributeTargets.Field)]
+    public sealed class SerializeField : Attribute
+    {
+    }
+}
