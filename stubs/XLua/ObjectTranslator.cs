@@ -559,7 +559,7 @@ return M
         {
             IntPtr L = m_L;
             Utils.BeginObjectRegister(type, L, this, 0, 0, 0, 0);
-            foreach (string name in type.GetMethods(InstanceMembers).Where(m => !m.IsSpecialName).Select(m => m.Name).Distinct())
+            foreach (string name in type.GetMethods(InstanceMembers).Where(m => !m.IsSpecialName || m.Name == "get_Item" || m.Name == "set_Item").Select(m => m.Name).Distinct())
             {
                 MethodBase[] group = type.GetMethods(BindingFlags.Public | BindingFlags.Instance)
                     .Where(m => m.Name == name && !m.IsGenericMethodDefinition).ToArray<MethodBase>();
