@@ -8,6 +8,10 @@ namespace UnityEngine
     {
         /// <summary>The package name; the host may set it.</summary>
         public static string identifier { get; set; } = "com.DefaultCompany.Game";
+
+        /// <summary>The folder kept for the app's data: the setting UNITY_PERSISTENT_DATA_PATH, else one under the user's data folder.</summary>
+        public static string persistentDataPath { get; set; } = Environment.GetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH")
+            ?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), identifier);
     }
 
     public static class SystemInfo
