@@ -203,7 +203,18 @@ namespace UnityEngine
         internal void Step(Coroutine co)
         {
             if (co.m_Done) return;
-            if (!co.m_Routine.MoveNext())
+            bool more;
+            try
+            {
+                more = co.m_Routine.MoveNext();
+            }
+            catch (Exception e)
+            {
+                // As in Unity, an exception ends the coroutine and is logged.
+                Debug.LogException(e);
+                more = false;
+            }
+            if (!more)
             {
                 co.m_Done = true;
                 m_Coroutines.Remove(co);

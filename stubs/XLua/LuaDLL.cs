@@ -1,6 +1,6 @@
 // Working replacement for xLua's runtime (XLua.LuaDLL): the Lua C API calls that the generated wrappers
 // use, forwarded to the KeraLua package. luaL_error does not jump over C# frames: it leaves the message
-// on the stack and returns ErrorResult, and the bridge that calls every C# function raises it in Lua.
+// on the stack, and the bridge that calls every C# function raises it in Lua when the function returns.
 using System;
 using System.Text;
 
@@ -57,6 +57,12 @@ namespace XLua.LuaDLL
             else S(L).PushBuffer(Encoding.UTF8.GetBytes(str));
         }
 
+        public static void lua_pushstring(IntPtr L, byte[] str)
+        {
+            if (str == null) S(L).PushNil();
+            else S(L).PushBuffer(str);
+        }
+
         public static void lua_pushboolean(IntPtr L, bool value) { S(L).PushBoolean(value); }
 
         public static void lua_pushnumber(IntPtr L, double number) { S(L).PushNumber(number); }
@@ -70,10 +76,15 @@ namespace XLua.LuaDLL
             return lua_type(L, idx) == LuaTypes.LUA_TSTRING && lua_tostring(L, idx) == str;
         }
 
-        /// <summary>Leaves the message on the stack; the caller returns the result, and Lua raises it.</summary>
+        /// <summary>Set by luaL_error until the bridge has raised the error, whatever the function returned.</summary>
+        [ThreadStatic]
+        internal static bool s_ErrorPending;
+
+        /// <summary>Leaves the message on the stack; when the C# function returns, Lua raises it.</summary>
         public static int luaL_error(IntPtr L, string message)
         {
             lua_pushstring(L, message);
+            s_ErrorPending = true;
             return ErrorResult;
         }
     }

@@ -161,6 +161,7 @@ return M
         private static int Call(lua_CSFunction func, IntPtr L)
         {
             int results;
+            LuaAPI.s_ErrorPending = false;
             try
             {
                 results = func(L);
@@ -170,7 +171,8 @@ return M
                 results = LuaAPI.luaL_error(L, "c# exception:" + (e is TargetInvocationException && e.InnerException != null ? e.InnerException : e));
             }
             KeraLua.Lua s = LuaAPI.S(L);
-            bool ok = results >= 0;
+            bool ok = results >= 0 && !LuaAPI.s_ErrorPending;
+            LuaAPI.s_ErrorPending = false;
             if (!ok) results = 1;
             s.PushBoolean(ok);
             s.Insert(-(results + 1));
