@@ -21,6 +21,12 @@ public static class Program
             else script = args[i];
         }
 
+        // The Android device: its current activity, content resolver and Android id.
+        var activity = new AndroidJavaObject("com.unity3d.player.UnityPlayerActivity");
+        new AndroidJavaClass("com.unity3d.player.UnityPlayer").SetStatic("currentActivity", activity);
+        AndroidJavaObject.SetAnswer("com.unity3d.player.UnityPlayerActivity", "getContentResolver", new AndroidJavaObject("android.content.ContentResolver"));
+        AndroidJavaObject.SetAnswer("android.provider.Settings$Secure", "getString", SystemInfo.deviceUniqueIdentifier.Substring(0, 16));
+
         var scene = new GameObject("SDK");
         scene.AddComponent<SDK.NormetiaAnalysis>();
         scene.AddComponent<SDK.TalkingDataSDK>();
