@@ -13,8 +13,8 @@ public class MessageTests : SceneTest
 
     public override void Dispose()
     {
-        m_Lua.Dispose();
         base.Dispose();
+        m_Lua.Dispose();
     }
 
     private string Heard() { return (string)m_Lua.DoString("local h = table.concat(heard, ', ') heard = {} return h")[0]; }

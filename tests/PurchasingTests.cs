@@ -28,8 +28,8 @@ public class PurchasingTests : SceneTest
     public override void Dispose()
     {
         Store.Answer(StoreAnswer.Unpaid);
-        m_Lua.Dispose();
         base.Dispose();
+        m_Lua.Dispose();
     }
 
     private object[] Run(string chunk) { return m_Lua.DoString(chunk); }

@@ -18,8 +18,8 @@ public class SoundTests : SceneTest
 
     public override void Dispose()
     {
-        m_Lua.Dispose();
         base.Dispose();
+        m_Lua.Dispose();
     }
 
     private object[] Run(string chunk) { return m_Lua.DoString(chunk); }

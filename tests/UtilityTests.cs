@@ -10,8 +10,8 @@ public class UtilityTests : SceneTest
 
     public override void Dispose()
     {
-        m_Lua.Dispose();
         base.Dispose();
+        m_Lua.Dispose();
     }
 
     [Fact]

@@ -35,8 +35,8 @@ public class WwwTests : SceneTest
     {
         m_Release.Set();
         m_Server.Close();
-        m_Lua.Dispose();
         base.Dispose();
+        m_Lua.Dispose();
     }
 
     private static int FreePort()

@@ -129,6 +129,7 @@ namespace UnityEngine
 
     public class Transform : Component
     {
+        public Vector3 localScale = new Vector3(1f, 1f, 1f);
     }
 
     public class Behaviour : Component

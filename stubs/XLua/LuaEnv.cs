@@ -43,6 +43,7 @@ namespace XLua
         {
             if (m_State == null) return;
             ObjectTranslatorPool.Instance.Remove(m_State.Handle);
+            translator.disposed = true;
             m_State.Close();
             m_State = null;
         }

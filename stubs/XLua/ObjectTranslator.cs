@@ -90,10 +90,11 @@ end
 return M
 ";
 
-        private static readonly Dictionary<lua_CSFunction, LuaFunction> s_Bridges = new Dictionary<lua_CSFunction, LuaFunction>();
+        private readonly Dictionary<lua_CSFunction, LuaFunction> m_Bridges = new Dictionary<lua_CSFunction, LuaFunction>();
         private static Dictionary<string, Type> s_TypesByName;
 
         private readonly IntPtr m_L;
+        internal bool disposed;
         private int m_Helpers;
         private int m_Cache;
         private int m_NextId;
@@ -144,12 +145,12 @@ return M
         internal void PushFunction(IntPtr L, lua_CSFunction func)
         {
             LuaFunction bridge;
-            lock (s_Bridges)
+            lock (m_Bridges)
             {
-                if (!s_Bridges.TryGetValue(func, out bridge))
+                if (!m_Bridges.TryGetValue(func, out bridge))
                 {
                     bridge = state => Call(func, state);
-                    s_Bridges[func] = bridge;
+                    m_Bridges[func] = bridge;
                 }
             }
             KeraLua.Lua s = LuaAPI.S(L);
@@ -406,6 +407,7 @@ return M
 
             public object Call(Type returnType, object[] args)
             {
+                if (m_Translator.disposed) throw new InvalidOperationException("the LuaEnv of this function is disposed");
                 IntPtr L = m_Translator.m_L;
                 KeraLua.Lua s = LuaAPI.S(L);
                 int top = s.GetTop();
