@@ -27,15 +27,7 @@ public static class Program
         AndroidJavaObject.SetAnswer("com.unity3d.player.UnityPlayerActivity", "getContentResolver", new AndroidJavaObject("android.content.ContentResolver"));
         AndroidJavaObject.SetAnswer("android.provider.Settings$Secure", "getString", SystemInfo.deviceUniqueIdentifier.Substring(0, 16));
 
-        var scene = new GameObject("SDK");
-        scene.AddComponent<SDK.NormetiaAnalysis>();
-        scene.AddComponent<SDK.TalkingDataSDK>();
-        scene.AddComponent<SDK.AppsFlyerSDK>();
-        scene.AddComponent<SDK.Advertisement>();
-        scene.AddComponent<FaceBookSDK.FaceBookLogin>();
-        scene.AddComponent<SDK.Xchance>();
-        scene.AddComponent<SDK.FabricCrashLytics>();
-        scene.AddComponent<SDK.CrashlyticsInit>();
+        BuildScene();
         Engine.PlayFrame();
 
         int exitCode = 0;
@@ -68,5 +60,20 @@ public static class Program
             Engine.DestroyScene();
         }
         return exitCode;
+    }
+
+    /// <summary>The game's scene: one GameObject holding the SDK components.</summary>
+    public static GameObject BuildScene()
+    {
+        var scene = new GameObject("SDK");
+        scene.AddComponent<SDK.NormetiaAnalysis>();
+        scene.AddComponent<SDK.TalkingDataSDK>();
+        scene.AddComponent<SDK.AppsFlyerSDK>();
+        scene.AddComponent<SDK.Advertisement>();
+        scene.AddComponent<FaceBookSDK.FaceBookLogin>();
+        scene.AddComponent<SDK.Xchance>();
+        scene.AddComponent<SDK.FabricCrashLytics>();
+        scene.AddComponent<SDK.CrashlyticsInit>();
+        return scene;
     }
 }

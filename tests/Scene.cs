@@ -36,17 +36,10 @@ public abstract class SceneTest : IDisposable
         return StubCalls.Lines.Where(l => l.StartsWith(prefix)).ToList();
     }
 
-    /// <summary>The scene of the start: one GameObject holding the SDK components.</summary>
+    /// <summary>The scene of the start.</summary>
     protected void BuildGameScene()
     {
-        scene.AddComponent<SDK.NormetiaAnalysis>();
-        scene.AddComponent<SDK.TalkingDataSDK>();
-        scene.AddComponent<SDK.AppsFlyerSDK>();
-        scene.AddComponent<SDK.Advertisement>();
-        scene.AddComponent<FaceBookSDK.FaceBookLogin>();
-        scene.AddComponent<SDK.Xchance>();
-        scene.AddComponent<SDK.FabricCrashLytics>();
-        scene.AddComponent<SDK.CrashlyticsInit>();
+        Program.BuildScene();
         Engine.PlayFrame();
     }
 

@@ -448,38 +448,32 @@ return M
 
         internal void EndObjectRegister(IntPtr L, Type type)
         {
-            KeraLua.Lua s = LuaAPI.S(L);
-            int meta = s.AbsIndex(-4);
-            PushHelper(s, "setup_obj");
-            for (int i = 0; i < 4; i++) s.PushCopy(meta + i);
-            if (type.BaseType != null && m_Metas.TryGetValue(type.BaseType, out int baseMeta)) s.RawGetInteger(LuaRegistry.Index, baseMeta);
-            else s.PushNil();
-            PushFunction(L, m_Gc);
-            PushFunction(L, m_ToString);
-            PushFunction(L, m_Eq);
-            LuaAPI.lua_pushstring(L, type.FullName ?? type.Name);
-            s.Call(9, 0);
-            s.PushCopy(meta);
-            m_Metas[type] = s.Ref(LuaRegistry.Index);
-            s.Pop(4);
+            EndRegister(L, type, "setup_obj", m_Metas, m_Gc, m_ToString, m_Eq);
         }
 
         internal void EndClassRegister(IntPtr L, Type type)
         {
             KeraLua.Lua s = LuaAPI.S(L);
-            int cls = s.AbsIndex(-4);
             s.PushString("UnderlyingSystemType");
             Push(L, type);
-            s.RawSet(cls);
-            PushHelper(s, "setup_cls");
-            for (int i = 0; i < 4; i++) s.PushCopy(cls + i);
-            if (type.BaseType != null && m_Classes.TryGetValue(type.BaseType, out int baseCls)) s.RawGetInteger(LuaRegistry.Index, baseCls);
+            s.RawSet(-6);
+            EndRegister(L, type, "setup_cls", m_Classes, m_Nested);
+        }
+
+        /// <summary>Sets up the four tables that Begin*Register left, linked to the base type's, and keeps the first.</summary>
+        private void EndRegister(IntPtr L, Type type, string setup, Dictionary<Type, int> registered, params lua_CSFunction[] functions)
+        {
+            KeraLua.Lua s = LuaAPI.S(L);
+            int first = s.AbsIndex(-4);
+            PushHelper(s, setup);
+            for (int i = 0; i < 4; i++) s.PushCopy(first + i);
+            if (type.BaseType != null && registered.TryGetValue(type.BaseType, out int baseRef)) s.RawGetInteger(LuaRegistry.Index, baseRef);
             else s.PushNil();
-            PushFunction(L, m_Nested);
+            foreach (lua_CSFunction function in functions) PushFunction(L, function);
             LuaAPI.lua_pushstring(L, type.FullName ?? type.Name);
-            s.Call(7, 0);
-            s.PushCopy(cls);
-            m_Classes[type] = s.Ref(LuaRegistry.Index);
+            s.Call(6 + functions.Length, 0);
+            s.PushCopy(first);
+            registered[type] = s.Ref(LuaRegistry.Index);
             s.Pop(4);
         }
 
@@ -563,44 +557,40 @@ return M
         {
             IntPtr L = m_L;
             Utils.BeginObjectRegister(type, L, this, 0, 0, 0, 0);
-            foreach (string name in type.GetMethods(InstanceMembers).Where(m => !m.IsSpecialName || m.Name == "get_Item" || m.Name == "set_Item").Select(m => m.Name).Distinct())
-            {
-                MethodBase[] group = type.GetMethods(BindingFlags.Public | BindingFlags.Instance)
-                    .Where(m => m.Name == name && !m.IsGenericMethodDefinition).ToArray<MethodBase>();
-                Utils.RegisterFunc(L, Utils.METHOD_IDX, name, l => Invoke(l, group, type.FullName + "." + name, true));
-            }
+            RegisterMembers(type, InstanceMembers, Utils.METHOD_IDX, Utils.GETTER_IDX, Utils.SETTER_IDX);
             foreach (EventInfo e in type.GetEvents(InstanceMembers))
                 Utils.RegisterFunc(L, Utils.METHOD_IDX, e.Name, l => EventOp(l, e));
-            foreach (FieldInfo f in type.GetFields(InstanceMembers))
-            {
-                Utils.RegisterFunc(L, Utils.GETTER_IDX, f.Name, l => { Push(l, f.GetValue(FastGetCSObj(l, 1))); return 1; });
-                if (!f.IsInitOnly) Utils.RegisterFunc(L, Utils.SETTER_IDX, f.Name, l => { f.SetValue(FastGetCSObj(l, 1), GetObject(l, 2, f.FieldType)); return 0; });
-            }
-            foreach (PropertyInfo p in type.GetProperties(InstanceMembers).Where(p => p.GetIndexParameters().Length == 0))
-            {
-                if (p.GetGetMethod() != null) Utils.RegisterFunc(L, Utils.GETTER_IDX, p.Name, l => { Push(l, p.GetValue(FastGetCSObj(l, 1))); return 1; });
-                if (p.GetSetMethod() != null) Utils.RegisterFunc(L, Utils.SETTER_IDX, p.Name, l => { p.SetValue(FastGetCSObj(l, 1), GetObject(l, 2, p.PropertyType)); return 0; });
-            }
             Utils.EndObjectRegister(type, L, this, null, null, type.BaseType, null, null);
 
             MethodBase[] constructors = type.IsAbstract ? new MethodBase[0] : type.GetConstructors();
             Utils.BeginClassRegister(type, L, l => Construct(l, type, constructors), 0, 0, 0);
-            foreach (string name in type.GetMethods(StaticMembers).Where(m => !m.IsSpecialName).Select(m => m.Name).Distinct())
-            {
-                MethodBase[] group = type.GetMethods(StaticMembers).Where(m => m.Name == name && !m.IsGenericMethodDefinition).ToArray<MethodBase>();
-                Utils.RegisterFunc(L, Utils.CLS_IDX, name, l => Invoke(l, group, type.FullName + "." + name, false));
-            }
-            foreach (FieldInfo f in type.GetFields(StaticMembers))
-            {
-                Utils.RegisterFunc(L, Utils.CLS_GETTER_IDX, f.Name, l => { Push(l, f.GetValue(null)); return 1; });
-                if (!f.IsInitOnly && !f.IsLiteral) Utils.RegisterFunc(L, Utils.CLS_SETTER_IDX, f.Name, l => { f.SetValue(null, GetObject(l, 1, f.FieldType)); return 0; });
-            }
-            foreach (PropertyInfo p in type.GetProperties(StaticMembers).Where(p => p.GetIndexParameters().Length == 0))
-            {
-                if (p.GetGetMethod() != null) Utils.RegisterFunc(L, Utils.CLS_GETTER_IDX, p.Name, l => { Push(l, p.GetValue(null)); return 1; });
-                if (p.GetSetMethod() != null) Utils.RegisterFunc(L, Utils.CLS_SETTER_IDX, p.Name, l => { p.SetValue(null, GetObject(l, 1, p.PropertyType)); return 0; });
-            }
+            RegisterMembers(type, StaticMembers, Utils.CLS_IDX, Utils.CLS_GETTER_IDX, Utils.CLS_SETTER_IDX);
             Utils.EndClassRegister(type, L, this);
+        }
+
+        /// <summary>The methods, fields and properties that the type declares; an instance member reads self at 1 and a new value at 2, a static one its value at 1.</summary>
+        private void RegisterMembers(Type type, BindingFlags flags, int methodIdx, int getterIdx, int setterIdx)
+        {
+            IntPtr L = m_L;
+            bool instance = (flags & BindingFlags.Instance) != 0;
+            int value = instance ? 2 : 1;
+            Func<IntPtr, object> self = l => instance ? FastGetCSObj(l, 1) : null;
+            BindingFlags overloads = instance ? BindingFlags.Public | BindingFlags.Instance : flags;
+            foreach (string name in type.GetMethods(flags).Where(m => !m.IsSpecialName || m.Name == "get_Item" || m.Name == "set_Item").Select(m => m.Name).Distinct())
+            {
+                MethodBase[] group = type.GetMethods(overloads).Where(m => m.Name == name && !m.IsGenericMethodDefinition).ToArray<MethodBase>();
+                Utils.RegisterFunc(L, methodIdx, name, l => Invoke(l, group, type.FullName + "." + name, instance));
+            }
+            foreach (FieldInfo f in type.GetFields(flags))
+            {
+                Utils.RegisterFunc(L, getterIdx, f.Name, l => { Push(l, f.GetValue(self(l))); return 1; });
+                if (!f.IsInitOnly && !f.IsLiteral) Utils.RegisterFunc(L, setterIdx, f.Name, l => { f.SetValue(self(l), GetObject(l, value, f.FieldType)); return 0; });
+            }
+            foreach (PropertyInfo p in type.GetProperties(flags).Where(p => p.GetIndexParameters().Length == 0))
+            {
+                if (p.GetGetMethod() != null) Utils.RegisterFunc(L, getterIdx, p.Name, l => { Push(l, p.GetValue(self(l))); return 1; });
+                if (p.GetSetMethod() != null) Utils.RegisterFunc(L, setterIdx, p.Name, l => { p.SetValue(self(l), GetObject(l, value, p.PropertyType)); return 0; });
+            }
         }
 
         private int Construct(IntPtr L, Type type, MethodBase[] constructors)
