@@ -140,10 +140,7 @@ namespace WelneNex
         /// </summary>
         public DBData LoadDataFromFile(string dataPath)
         {
-            string path = PathOf(dataPath);
-            string file = FileOf(path, false);
-            if (file == null || !File.Exists(file)) return null;
-            return Keep(new DBData(path, Parse(File.ReadAllText(file))));
+            return ReadFile(PathOf(dataPath));
         }
 
         /// <summary>
@@ -195,15 +192,20 @@ namespace WelneNex
 
         private DBData Find(string path, bool create)
         {
-            if (m_Sets.TryGetValue(path, out DBData set))
-            {
-                m_Used.Remove(path);
-                m_Used.Add(path);
-                return set;
-            }
+            if (m_Sets.TryGetValue(path, out DBData set)) return Keep(set);
+            DBData read = ReadFile(path);
+            if (read != null || !create) return read;
+            return Keep(new DBData(path, new Dictionary<string, object>()));
+        }
+
+        /// <summary>
+        /// The set of a path as its file holds it, kept in memory; null without a file.
+        /// </summary>
+        private DBData ReadFile(string path)
+        {
             string file = FileOf(path, false);
-            if (file != null && File.Exists(file)) return Keep(new DBData(path, Parse(File.ReadAllText(file))));
-            return create ? Keep(new DBData(path, new Dictionary<string, object>())) : null;
+            if (file == null || !File.Exists(file)) return null;
+            return Keep(new DBData(path, Parse(File.ReadAllText(file))));
         }
 
         /// <summary>

@@ -26,7 +26,6 @@ namespace WelneNex
 
         private WWW m_WWW;
         private GameObject m_Owner;
-        private float m_Progress;
 
         /// <summary>
         /// Runs the task's coroutine on a hidden GameObject.
@@ -39,7 +38,7 @@ namespace WelneNex
 
         public byte[] postData { get; private set; }
 
-        public float progress { get { return m_Progress; } }
+        public float progress { get; private set; }
 
         /// <summary>
         /// True once the request has been answered, or has failed; not when it was stopped or timed out.
@@ -62,7 +61,7 @@ namespace WelneNex
         {
             StopTask(false);
             isDone = false;
-            m_Progress = 0f;
+            progress = 0f;
             m_WWW = postData == null ? new WWW(url) : new WWW(url, postData);
             m_Owner = new GameObject("EZWWWTask");
             m_Owner.AddComponent<Runner>().StartCoroutine(Follow(m_WWW, timeout));
@@ -98,8 +97,8 @@ namespace WelneNex
 
         private void Report(float value)
         {
-            if (value == m_Progress) return;
-            m_Progress = value;
+            if (value == progress) return;
+            progress = value;
             if (onProgressEvent != null) onProgressEvent(this, value);
         }
 

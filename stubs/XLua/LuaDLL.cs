@@ -10,7 +10,7 @@ namespace XLua.LuaDLL
 
     public static class Lua
     {
-        /// <summary>What luaL_error returns; the bridge turns it into a Lua error.</summary>
+        /// <summary>What luaL_error returns, for the wrappers to return.</summary>
         public const int ErrorResult = -1;
 
         internal static KeraLua.Lua S(IntPtr L) { return KeraLua.Lua.FromIntPtr(L); }

@@ -172,7 +172,8 @@ return M
                 results = LuaAPI.luaL_error(L, "c# exception:" + (e is TargetInvocationException && e.InnerException != null ? e.InnerException : e));
             }
             KeraLua.Lua s = LuaAPI.S(L);
-            bool ok = results >= 0 && !LuaAPI.s_ErrorPending;
+            // luaL_error sets the flag, whatever the function then returns.
+            bool ok = !LuaAPI.s_ErrorPending;
             LuaAPI.s_ErrorPending = false;
             if (!ok) results = 1;
             s.PushBoolean(ok);
@@ -202,7 +203,7 @@ return M
                 case null: s.PushNil(); return;
                 case bool b: s.PushBoolean(b); return;
                 case string str: LuaAPI.lua_pushstring(L, str); return;
-                case byte[] bytes: s.PushBuffer(bytes); return;
+                case byte[] bytes: LuaAPI.lua_pushstring(L, bytes); return;
                 case sbyte _: case byte _: case short _: case ushort _: case int _: case uint _: case long _: case char _:
                     s.PushInteger(Convert.ToInt64(o)); return;
                 case ulong u: s.PushInteger((long)u); return;
@@ -439,6 +440,7 @@ return M
         {
             if (m_Metas.ContainsKey(type)) return;
             if (type.BaseType != null) Register(type.BaseType);
+            // The base's registration may have pushed an object of this type (typeof(Type) is a RuntimeType).
             if (m_Metas.ContainsKey(type)) return;
             string wrapName = "XLua.CSObjectWrap." + type.FullName?.Replace(".", "").Replace("+", "") + "Wrap";
             Type wrap = type.IsGenericType || type.FullName == null ? null : typeof(ObjectTranslator).Assembly.GetType(wrapName);
