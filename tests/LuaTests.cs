@@ -193,4 +193,11 @@ public class LuaTests : SceneTest
             "[UPTrace] traceKey null", "[UPTrace] guestLogin null", "[TalkingData] SetGameServer " + SystemInfo.deviceUniqueIdentifier + " null"
         }, StubCalls.Lines);
     }
+
+    [Fact]
+    public void Print_WritesNonAsciiTextUnchanged()
+    {
+        Run("print('文本 héllo', 1)");
+        Assert.Contains("LUA: 文本 héllo\t1", Log);
+    }
 }

@@ -9,6 +9,7 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
 using System.Runtime.InteropServices;
+using System.Text;
 using KeraLua;
 using XLua.LuaDLL;
 using LuaAPI = XLua.LuaDLL.Lua;
@@ -547,7 +548,7 @@ return M
         {
             var parts = new List<string>();
             KeraLua.Lua s = LuaAPI.S(L);
-            for (int i = 1; i <= s.GetTop(); i++) parts.Add(s.ToString(i, true));
+            for (int i = 1; i <= s.GetTop(); i++) parts.Add(Encoding.UTF8.GetString(s.ToBuffer(i, true)));
             UnityEngine.Debug.Log("LUA: " + string.Join("\t", parts));
             return 0;
         }
