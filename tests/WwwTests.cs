@@ -54,14 +54,20 @@ public class WwwTests : SceneTest
         {
             HttpListenerContext context;
             try { context = await m_Server.GetContextAsync(); } catch (Exception) { return; }
-            string path = context.Request.Url.AbsolutePath;
-            if (path == "/slow") m_Release.Wait(10000);
-            string body = path == "/file" ? "hello file" : "missing";
-            if (path == "/post") body = m_Posted = new StreamReader(context.Request.InputStream).ReadToEnd();
-            context.Response.StatusCode = path == "/missing" ? 404 : 200;
-            byte[] bytes = Encoding.UTF8.GetBytes("answer: " + body);
-            try { context.Response.OutputStream.Write(bytes, 0, bytes.Length); context.Response.Close(); } catch (Exception) { }
+            Task.Factory.StartNew(() => Answer(context), TaskCreationOptions.LongRunning);
         }
+    }
+
+    /// <summary>Answers one request on its own thread, so a held /slow holds back no other request.</summary>
+    private void Answer(HttpListenerContext context)
+    {
+        string path = context.Request.Url.AbsolutePath;
+        if (path == "/slow") m_Release.Wait(10000);
+        string body = path == "/file" ? "hello file" : "missing";
+        if (path == "/post") body = m_Posted = new StreamReader(context.Request.InputStream).ReadToEnd();
+        context.Response.StatusCode = path == "/missing" ? 404 : 200;
+        byte[] bytes = Encoding.UTF8.GetBytes("answer: " + body);
+        try { context.Response.OutputStream.Write(bytes, 0, bytes.Length); context.Response.Close(); } catch (Exception) { }
     }
 
     private object[] Run(string chunk) { return m_Lua.DoString(chunk); }
