@@ -18,6 +18,15 @@ public class WwwTests : SceneTest
     private readonly ManualResetEventSlim m_Release = new ManualResetEventSlim();
     private string m_Posted;
 
+    /// <summary>
+    /// The test host holds one pool thread and the running test another; with the pool's minimum at the
+    /// core count, HttpClient and HttpListener could wait half a second for the pool to add a thread.
+    /// </summary>
+    static WwwTests()
+    {
+        ThreadPool.SetMinThreads(16, 16);
+    }
+
     public WwwTests()
     {
         m_Base = "http://127.0.0.1:" + FreePort() + "/";
@@ -54,7 +63,7 @@ public class WwwTests : SceneTest
         {
             HttpListenerContext context;
             try { context = await m_Server.GetContextAsync(); } catch (Exception) { return; }
-            Task.Factory.StartNew(() => Answer(context), TaskCreationOptions.LongRunning);
+            _ = Task.Factory.StartNew(() => Answer(context), TaskCreationOptions.LongRunning);
         }
     }
 
@@ -130,7 +139,7 @@ public class WwwTests : SceneTest
         Run("task:StartTask() task:StopTask(true)");
         Assert.Equal("stop stopped ", Events);
         Run("events = {} task:onStopEvent('-', onStop) task:SetTask(base .. 'file') task:StartTask()");
-        for (int i = 0; i < 100 && !(bool)Run("return task.isDone")[0]; i++)
+        for (int i = 0; i < 300 && !(bool)Run("return task.isDone")[0]; i++)
         {
             Engine.PlayFrame();
             Thread.Sleep(10);
