@@ -46,11 +46,12 @@ namespace SDK
             }
 
             /// <summary>
-            /// Only EventData is emptied. str_EventData keeps its entries.
+            /// Empties both maps, so the event can be reused for another one.
             /// </summary>
             public void Clear()
             {
                 EventData.Clear();
+                str_EventData.Clear();
             }
         }
 

@@ -25,10 +25,12 @@ namespace SDK
 
 		public static void DestroyInstance()
 		{
-			// Destroys only the component. The owner GameObject stays, and the next GetInstance
-			// builds a fresh one.
+			// Destroys the component and the GameObject that GetInstance made for it. The next
+			// GetInstance builds a fresh one.
 			UnityEngine.Object.Destroy(SDKSingleton<T>._instance);
+			UnityEngine.Object.Destroy(SDKSingleton<T>._owner);
 			SDKSingleton<T>._instance = (T)((object)null);
+			SDKSingleton<T>._owner = null;
 		}
 
 		protected virtual void OnDestroy()

@@ -55,11 +55,12 @@ namespace SDK
 			}
 
 			/// <summary>
-			/// Empties EventData only. The name and str_EventData stay as they were.
+			/// Empties EventData and str_EventData. The name stays as it was.
 			/// </summary>
 			public void Clear()
 			{
 				this.EventData.Clear();
+				this.str_EventData.Clear();
 			}
 		}
 
