@@ -80,11 +80,11 @@ namespace XLua.CSObjectWrap
 			try {
 			    ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
                 SDK.NormetiaAnalysis _obj = (SDK.NormetiaAnalysis)translator.FastGetCSObj(L, 1);
-                    string _id = LuaAPI.lua_tostring(L, 2);
-                    string _nickName = LuaAPI.lua_tostring(L, 3);
-                    string _iconUrl = LuaAPI.lua_tostring(L, 4);
+                    string _playerid = LuaAPI.lua_tostring(L, 2);
+                    string _openid = LuaAPI.lua_tostring(L, 3);
+                    string _opentoken = LuaAPI.lua_tostring(L, 4);
                     
-                    _obj.FaceBookLogin( _id, _nickName, _iconUrl );
+                    _obj.FaceBookLogin( _playerid, _openid, _opentoken );
                     
                     
                     
@@ -100,9 +100,9 @@ namespace XLua.CSObjectWrap
 			try {
 			    ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
                 SDK.NormetiaAnalysis _obj = (SDK.NormetiaAnalysis)translator.FastGetCSObj(L, 1);
-                    string _info = LuaAPI.lua_tostring(L, 2);
+                    string _playerid = LuaAPI.lua_tostring(L, 2);
                     
-                    _obj.GuestLogin( _info );
+                    _obj.GuestLogin( _playerid );
                     
                     
                     
@@ -118,10 +118,10 @@ namespace XLua.CSObjectWrap
 			try {
 			    ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
                 SDK.NormetiaAnalysis _obj = (SDK.NormetiaAnalysis)translator.FastGetCSObj(L, 1);
-                    string _currencyName = LuaAPI.lua_tostring(L, 2);
-                    string _orderId = LuaAPI.lua_tostring(L, 3);
+                    string _gameaccountId = LuaAPI.lua_tostring(L, 2);
+                    string _receipt = LuaAPI.lua_tostring(L, 3);
                     
-                    _obj.LogPayment( _currencyName, _orderId );
+                    _obj.LogPayment( _gameaccountId, _receipt );
                     
                     
                     
@@ -144,9 +144,9 @@ namespace XLua.CSObjectWrap
                 if(__cl_gen_param_count == 2&& (LuaAPI.lua_isnil(L, 2) || LuaAPI.lua_type(L, 2) == LuaTypes.LUA_TSTRING))
                 {
                     SDK.NormetiaAnalysis _obj = (SDK.NormetiaAnalysis)translator.FastGetCSObj(L, 1);
-                    string _dataId = LuaAPI.lua_tostring(L, 2);
+                    string _eventName = LuaAPI.lua_tostring(L, 2);
                     
-                    _obj.Log( _dataId );
+                    _obj.Log( _eventName );
                     
                     
                     
@@ -155,10 +155,10 @@ namespace XLua.CSObjectWrap
                 if(__cl_gen_param_count == 3&& (LuaAPI.lua_isnil(L, 2) || LuaAPI.lua_type(L, 2) == LuaTypes.LUA_TSTRING)&& (LuaAPI.lua_isnil(L, 3) || LuaAPI.lua_type(L, 3) == LuaTypes.LUA_TSTRING))
                 {
                     SDK.NormetiaAnalysis _obj = (SDK.NormetiaAnalysis)translator.FastGetCSObj(L, 1);
-                    string _dataId = LuaAPI.lua_tostring(L, 2);
-                    string _param = LuaAPI.lua_tostring(L, 3);
+                    string _eventName = LuaAPI.lua_tostring(L, 2);
+                    string _eventData = LuaAPI.lua_tostring(L, 3);
                     
-                    _obj.Log( _dataId, _param );
+                    _obj.Log( _eventName, _eventData );
                     
                     
                     
@@ -178,9 +178,9 @@ namespace XLua.CSObjectWrap
 			try {
 			    ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
                 SDK.NormetiaAnalysis _obj = (SDK.NormetiaAnalysis)translator.FastGetCSObj(L, 1);
-                    string _dataId = LuaAPI.lua_tostring(L, 2);
+                    string _eventName = LuaAPI.lua_tostring(L, 2);
                     
-                    _obj.Count( _dataId );
+                    _obj.Count( _eventName );
                     
                     
                     

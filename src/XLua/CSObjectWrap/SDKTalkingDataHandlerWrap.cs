@@ -203,32 +203,29 @@ namespace XLua.CSObjectWrap
                 // to the "invalid arguments" error below.
                 if(gen_param_count == 7&& (LuaAPI.lua_isnil(L, 2) || LuaAPI.lua_type(L, 2) == LuaTypes.LUA_TSTRING)&& (LuaAPI.lua_isnil(L, 3) || LuaAPI.lua_type(L, 3) == LuaTypes.LUA_TSTRING)&& LuaAPI.lua_type(L, 4) == LuaTypes.LUA_TNUMBER&& (LuaAPI.lua_isnil(L, 5) || LuaAPI.lua_type(L, 5) == LuaTypes.LUA_TSTRING)&& LuaAPI.lua_type(L, 6) == LuaTypes.LUA_TNUMBER&& (LuaAPI.lua_isnil(L, 7) || LuaAPI.lua_type(L, 7) == LuaTypes.LUA_TSTRING)) 
                 {
-                    string _openId = LuaAPI.lua_tostring(L, 2);
-                    string _appKey = LuaAPI.lua_tostring(L, 3);
-                    double _sum = LuaAPI.lua_tonumber(L, 4);
-                    string _channel = LuaAPI.lua_tostring(L, 5);
-                    double _balance = LuaAPI.lua_tonumber(L, 6);
-                    string _itemInfo = LuaAPI.lua_tostring(L, 7);
+                    string _orderId = LuaAPI.lua_tostring(L, 2);
+                    string _iapId = LuaAPI.lua_tostring(L, 3);
+                    double _currencyAmount = LuaAPI.lua_tonumber(L, 4);
+                    string _currencyType = LuaAPI.lua_tostring(L, 5);
+                    double _virtualCurrencyAmount = LuaAPI.lua_tonumber(L, 6);
+                    string _paymentType = LuaAPI.lua_tostring(L, 7);
                     
-                    gen_to_be_invoked.ChargeRequest( _openId, _appKey, _sum, _channel, _balance, _itemInfo );
+                    gen_to_be_invoked.ChargeRequest( _orderId, _iapId, _currencyAmount, _currencyType, _virtualCurrencyAmount, _paymentType );
                     
                     
                     
                     return 0;
                 }
-                // With six arguments, slot 7 is filled with string.Empty. The Lua values are
-                // passed in the order appKey, orderId, payAmount, payCurrency, calAmount, so
-                // appKey lands in the C# openId position, orderId in appKey and so on. The names
-                // here do not line up with the seven-argument branch.
+                // With six arguments, the missing paymentType is filled with string.Empty.
                 if(gen_param_count == 6&& (LuaAPI.lua_isnil(L, 2) || LuaAPI.lua_type(L, 2) == LuaTypes.LUA_TSTRING)&& (LuaAPI.lua_isnil(L, 3) || LuaAPI.lua_type(L, 3) == LuaTypes.LUA_TSTRING)&& LuaAPI.lua_type(L, 4) == LuaTypes.LUA_TNUMBER&& (LuaAPI.lua_isnil(L, 5) || LuaAPI.lua_type(L, 5) == LuaTypes.LUA_TSTRING)&& LuaAPI.lua_type(L, 6) == LuaTypes.LUA_TNUMBER) 
                 {
-                    string _appKey = LuaAPI.lua_tostring(L, 2);
-                    string _orderId = LuaAPI.lua_tostring(L, 3);
-                    double _payAmount = LuaAPI.lua_tonumber(L, 4);
-                    string _payCurrency = LuaAPI.lua_tostring(L, 5);
-                    double _calAmount = LuaAPI.lua_tonumber(L, 6);
+                    string _orderId = LuaAPI.lua_tostring(L, 2);
+                    string _iapId = LuaAPI.lua_tostring(L, 3);
+                    double _currencyAmount = LuaAPI.lua_tonumber(L, 4);
+                    string _currencyType = LuaAPI.lua_tostring(L, 5);
+                    double _virtualCurrencyAmount = LuaAPI.lua_tonumber(L, 6);
                     
-                    gen_to_be_invoked.ChargeRequest( _appKey, _orderId, _payAmount, _payCurrency, _calAmount, string.Empty );
+                    gen_to_be_invoked.ChargeRequest( _orderId, _iapId, _currencyAmount, _currencyType, _virtualCurrencyAmount, string.Empty );
                     
                     
                     
@@ -239,12 +236,12 @@ namespace XLua.CSObjectWrap
                 // ChargeRequest("k", "o", 9.99, "USD", 0, "").
                 if(gen_param_count == 5&& (LuaAPI.lua_isnil(L, 2) || LuaAPI.lua_type(L, 2) == LuaTypes.LUA_TSTRING)&& (LuaAPI.lua_isnil(L, 3) || LuaAPI.lua_type(L, 3) == LuaTypes.LUA_TSTRING)&& LuaAPI.lua_type(L, 4) == LuaTypes.LUA_TNUMBER&& (LuaAPI.lua_isnil(L, 5) || LuaAPI.lua_type(L, 5) == LuaTypes.LUA_TSTRING)) 
                 {
-                    string _appKey = LuaAPI.lua_tostring(L, 2);
-                    string _orderId = LuaAPI.lua_tostring(L, 3);
-                    double _payAmount = LuaAPI.lua_tonumber(L, 4);
-                    string _payCurrency = LuaAPI.lua_tostring(L, 5);
+                    string _orderId = LuaAPI.lua_tostring(L, 2);
+                    string _iapId = LuaAPI.lua_tostring(L, 3);
+                    double _currencyAmount = LuaAPI.lua_tonumber(L, 4);
+                    string _currencyType = LuaAPI.lua_tostring(L, 5);
                     
-                    gen_to_be_invoked.ChargeRequest( _appKey, _orderId, _payAmount, _payCurrency, 0, string.Empty );
+                    gen_to_be_invoked.ChargeRequest( _orderId, _iapId, _currencyAmount, _currencyType, 0, string.Empty );
                     
                     
                     
@@ -252,11 +249,11 @@ namespace XLua.CSObjectWrap
                 }
                 if(gen_param_count == 4&& (LuaAPI.lua_isnil(L, 2) || LuaAPI.lua_type(L, 2) == LuaTypes.LUA_TSTRING)&& (LuaAPI.lua_isnil(L, 3) || LuaAPI.lua_type(L, 3) == LuaTypes.LUA_TSTRING)&& LuaAPI.lua_type(L, 4) == LuaTypes.LUA_TNUMBER) 
                 {
-                    string _appKey = LuaAPI.lua_tostring(L, 2);
-                    string _orderId = LuaAPI.lua_tostring(L, 3);
-                    double _payAmount = LuaAPI.lua_tonumber(L, 4);
+                    string _orderId = LuaAPI.lua_tostring(L, 2);
+                    string _iapId = LuaAPI.lua_tostring(L, 3);
+                    double _currencyAmount = LuaAPI.lua_tonumber(L, 4);
                     
-                    gen_to_be_invoked.ChargeRequest( _appKey, _orderId, _payAmount, string.Empty, 0, string.Empty );
+                    gen_to_be_invoked.ChargeRequest( _orderId, _iapId, _currencyAmount, string.Empty, 0, string.Empty );
                     
                     
                     
@@ -265,10 +262,10 @@ namespace XLua.CSObjectWrap
                 // With only two strings, the first numeric parameter also falls back to 0.
                 if(gen_param_count == 3&& (LuaAPI.lua_isnil(L, 2) || LuaAPI.lua_type(L, 2) == LuaTypes.LUA_TSTRING)&& (LuaAPI.lua_isnil(L, 3) || LuaAPI.lua_type(L, 3) == LuaTypes.LUA_TSTRING)) 
                 {
-                    string _appKey = LuaAPI.lua_tostring(L, 2);
-                    string _orderId = LuaAPI.lua_tostring(L, 3);
+                    string _orderId = LuaAPI.lua_tostring(L, 2);
+                    string _iapId = LuaAPI.lua_tostring(L, 3);
                     
-                    gen_to_be_invoked.ChargeRequest( _appKey, _orderId, 0, string.Empty, 0, string.Empty );
+                    gen_to_be_invoked.ChargeRequest( _orderId, _iapId, 0, string.Empty, 0, string.Empty );
                     
                     
                     
@@ -413,11 +410,11 @@ namespace XLua.CSObjectWrap
             
                 // All three login strings are read without type checks, so a missing argument
                 // arrives as null.
-                string _faceBookToken = LuaAPI.lua_tostring(L, 2);
-                string _faceBookID = LuaAPI.lua_tostring(L, 3);
-                string _name = LuaAPI.lua_tostring(L, 4);
+                string _playerid = LuaAPI.lua_tostring(L, 2);
+                string _openid = LuaAPI.lua_tostring(L, 3);
+                string _opentoken = LuaAPI.lua_tostring(L, 4);
                 
-                    gen_to_be_invoked.FaceBookLogin( _faceBookToken, _faceBookID, _name );
+                    gen_to_be_invoked.FaceBookLogin( _playerid, _openid, _opentoken );
                     
                     
                 
@@ -437,9 +434,9 @@ namespace XLua.CSObjectWrap
                 SDK.TalkingDataHandler gen_to_be_invoked = (SDK.TalkingDataHandler)translator.FastGetCSObj(L, 1);
             
             
-                string _name = LuaAPI.lua_tostring(L, 2);
+                string _playerid = LuaAPI.lua_tostring(L, 2);
                 
-                    gen_to_be_invoked.GuestLogin( _name );
+                    gen_to_be_invoked.GuestLogin( _playerid );
                     
                     
                 
@@ -459,10 +456,10 @@ namespace XLua.CSObjectWrap
                 SDK.TalkingDataHandler gen_to_be_invoked = (SDK.TalkingDataHandler)translator.FastGetCSObj(L, 1);
             
             
-                string _order = LuaAPI.lua_tostring(L, 2);
-                string _transactionToken = LuaAPI.lua_tostring(L, 3);
+                string _gameaccountId = LuaAPI.lua_tostring(L, 2);
+                string _receipt = LuaAPI.lua_tostring(L, 3);
                 
-                    gen_to_be_invoked.LogPayment( _order, _transactionToken );
+                    gen_to_be_invoked.LogPayment( _gameaccountId, _receipt );
                     
                     
                 
@@ -490,9 +487,9 @@ namespace XLua.CSObjectWrap
                 // value, falls through to the error below.
                 if(gen_param_count == 2&& (LuaAPI.lua_isnil(L, 2) || LuaAPI.lua_type(L, 2) == LuaTypes.LUA_TSTRING)) 
                 {
-                    string _email = LuaAPI.lua_tostring(L, 2);
+                    string _eventName = LuaAPI.lua_tostring(L, 2);
                     
-                    gen_to_be_invoked.Log( _email );
+                    gen_to_be_invoked.Log( _eventName );
                     
                     
                     
@@ -500,10 +497,10 @@ namespace XLua.CSObjectWrap
                 }
                 if(gen_param_count == 3&& (LuaAPI.lua_isnil(L, 2) || LuaAPI.lua_type(L, 2) == LuaTypes.LUA_TSTRING)&& (LuaAPI.lua_isnil(L, 3) || LuaAPI.lua_type(L, 3) == LuaTypes.LUA_TSTRING)) 
                 {
-                    string _email = LuaAPI.lua_tostring(L, 2);
-                    string _nickName = LuaAPI.lua_tostring(L, 3);
+                    string _eventName = LuaAPI.lua_tostring(L, 2);
+                    string _eventData = LuaAPI.lua_tostring(L, 3);
                     
-                    gen_to_be_invoked.Log( _email, _nickName );
+                    gen_to_be_invoked.Log( _eventName, _eventData );
                     
                     
                     
@@ -527,9 +524,9 @@ namespace XLua.CSObjectWrap
             
             
                 // The event id is passed through as read, and a nil value arrives as null.
-                string _eid = LuaAPI.lua_tostring(L, 2);
+                string _eventName = LuaAPI.lua_tostring(L, 2);
                 
-                    gen_to_be_invoked.Count( _eid );
+                    gen_to_be_invoked.Count( _eventName );
                     
                     
                 

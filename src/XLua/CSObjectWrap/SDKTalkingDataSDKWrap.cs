@@ -125,14 +125,14 @@ namespace XLua.CSObjectWrap
                 // Unlike the handler binding, there is no overload dispatch here. All six values
                 // are read without checks, and missing strings become null. Missing numbers become
                 // 0 by Lua's own conversion rules.
-                string _openId = LuaAPI.lua_tostring(L, 2);
-                string _appKey = LuaAPI.lua_tostring(L, 3);
-                double _sum = LuaAPI.lua_tonumber(L, 4);
-                string _channel = LuaAPI.lua_tostring(L, 5);
-                double _balance = LuaAPI.lua_tonumber(L, 6);
-                string _itemInfo = LuaAPI.lua_tostring(L, 7);
+                string _orderId = LuaAPI.lua_tostring(L, 2);
+                string _iapId = LuaAPI.lua_tostring(L, 3);
+                double _currencyAmount = LuaAPI.lua_tonumber(L, 4);
+                string _currencyType = LuaAPI.lua_tostring(L, 5);
+                double _virtualCurrencyAmount = LuaAPI.lua_tonumber(L, 6);
+                string _paymentType = LuaAPI.lua_tostring(L, 7);
                 
-                    gen_to_be_invoked.ChargeRequest( _openId, _appKey, _sum, _channel, _balance, _itemInfo );
+                    gen_to_be_invoked.ChargeRequest( _orderId, _iapId, _currencyAmount, _currencyType, _virtualCurrencyAmount, _paymentType );
                     
                     
                 
