@@ -68,13 +68,13 @@ namespace WelneNex
         }
 
         /// <summary>
-        /// Aborts a running task. The flag says whether onStopEvent is raised (with the error "stopped").
+        /// Aborts a running task. raiseEvent says whether onStopEvent is raised (with the error "stopped").
         /// </summary>
-        public void StopTask(bool flag)
+        public void StopTask(bool raiseEvent)
         {
             if (m_WWW == null) return;
             m_WWW.Dispose();
-            End("stopped", flag);
+            End("stopped", raiseEvent);
         }
 
         private IEnumerator Follow(WWW www, float timeout)

@@ -117,17 +117,17 @@ namespace XLua.CSObjectWrap
                 ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
                 WelneNex.EZWWWTask task = (WelneNex.EZWWWTask)translator.FastGetCSObj(L, 1);
                 int paramCount = LuaAPI.lua_gettop(L);
-                // The flag must be a real boolean. task:StopTask(nil) or task:StopTask(0) hits the
+                // raiseEvent must be a real boolean. task:StopTask(nil) or task:StopTask(0) hits the
                 // invalid-arguments error instead of meaning false.
                 if (paramCount == 2 && LuaAPI.lua_type(L, 2) == LuaTypes.LUA_TBOOLEAN)
                 {
-                    bool flag = LuaAPI.lua_toboolean(L, 2);
-                    task.StopTask(flag);
+                    bool raiseEvent = LuaAPI.lua_toboolean(L, 2);
+                    task.StopTask(raiseEvent);
                     return 0;
                 }
                 if (paramCount == 1)
                 {
-                    // An omitted flag behaves as task:StopTask(false).
+                    // An omitted raiseEvent behaves as task:StopTask(false).
                     task.StopTask(false);
                     return 0;
                 }
