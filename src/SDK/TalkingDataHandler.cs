@@ -68,24 +68,24 @@ namespace SDK
 
 		public virtual void Init()
 		{
-			UnityEngine.Debug.Log("DataAnalysisHandler-->TalkingData SDK Init");
+			UnityEngine.Debug.Log(Tag + "TalkingData SDK Init");
 		}
 
 		public virtual string GetOpenId()
 		{
-			UnityEngine.Debug.Log("DataAnalysisHandler-->GetOpenId");
+			UnityEngine.Debug.Log(Tag + "GetOpenId");
 			// Returns a fixed string, not a player id.
 			return "Test OpenId";
 		}
 
 		public virtual void SetLevel(int level)
 		{
-			UnityEngine.Debug.Log("DataAnalysisHandler-->Player Level:" + level);
+			UnityEngine.Debug.Log(Tag + "Player Level:" + level);
 		}
 
 		public virtual void SetGameServer(string serverid)
 		{
-			UnityEngine.Debug.Log("DataAnalysisHandler-->Game Server-->" + serverid);
+			UnityEngine.Debug.Log(Tag + "Game Server-->" + serverid);
 		}
 
 		/// <summary>
@@ -94,7 +94,7 @@ namespace SDK
 		/// </summary>
 		public virtual void ChargeRequest(string orderId = "", string iapId = "", double currencyAmount = 0.0, string currencyType = "", double virtualCurrencyAmount = 0.0, string paymentType = "")
 		{
-			UnityEngine.Debug.LogFormat("DataAnalysisHandler-->ChargeRequest:orderid:{0} iapid:{1} currencyAmount:{2} currencyType{3}: virtualCurrencyAmount:{4} PaymentType:{5}", new object[]
+			UnityEngine.Debug.LogFormat(Tag + "ChargeRequest:orderid:{0} iapid:{1} currencyAmount:{2} currencyType{3}: virtualCurrencyAmount:{4} PaymentType:{5}", new object[]
 			{
 				orderId,
 				iapId,
@@ -107,12 +107,12 @@ namespace SDK
 
 		public virtual void ChargeSuccess(string orderid)
 		{
-			UnityEngine.Debug.Log("DataAnalysisHandler-->Purchase Successed-->" + orderid);
+			UnityEngine.Debug.Log(Tag + "Purchase Successed-->" + orderid);
 		}
 
 		public virtual void Purchase(string item, int itemNumber, double priceInVirtualCurrency)
 		{
-			UnityEngine.Debug.LogFormat("DataAnalysisHandler-->Purchase Item-->Id:{0} Num:{1} Currency:{2}", new object[]
+			UnityEngine.Debug.LogFormat(Tag + "Purchase Item-->Id:{0} Num:{1} Currency:{2}", new object[]
 			{
 				item,
 				itemNumber,
@@ -122,7 +122,7 @@ namespace SDK
 
 		public virtual void UseItem(string item, int itemNumber)
 		{
-			UnityEngine.Debug.LogFormat("DataAnalysisHandler-->Use Item-->Id:{0} Num:{1}", new object[]
+			UnityEngine.Debug.LogFormat(Tag + "Use Item-->Id:{0} Num:{1}", new object[]
 			{
 				item,
 				itemNumber
@@ -132,12 +132,12 @@ namespace SDK
 		public virtual void Submit(TalkingDataHandler.CustomEvent customevent)
 		{
 			// Logs the name only, not the event data.
-			UnityEngine.Debug.Log("DataAnalysisHandler-->CustomEvent-->" + customevent.eventName);
+			UnityEngine.Debug.Log(Tag + "CustomEvent-->" + customevent.eventName);
 		}
 
 		public virtual void FaceBookLogin(string playerid, string openid, string opentoken)
 		{
-			UnityEngine.Debug.LogFormat("DataAnalysisHandler-->FaceBook Login--> PlayerID:{0} OpenID:{1} OpenToken:{2}", new object[]
+			UnityEngine.Debug.LogFormat(Tag + "FaceBook Login--> PlayerID:{0} OpenID:{1} OpenToken:{2}", new object[]
 			{
 				playerid,
 				openid,
@@ -147,7 +147,7 @@ namespace SDK
 
 		public virtual void GuestLogin(string playerid)
 		{
-			UnityEngine.Debug.LogFormat("DataAnalysisHandler-->Guest Login:{0}", new object[]
+			UnityEngine.Debug.LogFormat(Tag + "Guest Login:{0}", new object[]
 			{
 				playerid
 			});
@@ -155,7 +155,7 @@ namespace SDK
 
 		public virtual void LogPayment(string gameaccountId, string receipt)
 		{
-			UnityEngine.Debug.LogFormat("DataAnalysisHandler-->Pay Successed: accountid:{0},receipt:{1}", new object[]
+			UnityEngine.Debug.LogFormat(Tag + "Pay Successed: accountid:{0},receipt:{1}", new object[]
 			{
 				gameaccountId,
 				receipt
@@ -164,7 +164,7 @@ namespace SDK
 
 		public virtual void Log(string eventName, string eventData)
 		{
-			UnityEngine.Debug.LogFormat("DataAnalysisHandler-->���¼�: eventName:{0},eventData:{1}", new object[]
+			UnityEngine.Debug.LogFormat(Tag + "���¼�: eventName:{0},eventData:{1}", new object[]
 			{
 				eventName,
 				eventData
@@ -173,7 +173,7 @@ namespace SDK
 
 		public virtual void Log(string eventName)
 		{
-			UnityEngine.Debug.LogFormat("DataAnalysisHandler-->�¼�: eventName:{0}", new object[]
+			UnityEngine.Debug.LogFormat(Tag + "�¼�: eventName:{0}", new object[]
 			{
 				eventName
 			});
@@ -181,7 +181,7 @@ namespace SDK
 
 		public virtual void Count(string eventName)
 		{
-			UnityEngine.Debug.LogFormat("DataAnalysisHandler-->�¼�:eventName:{0}", new object[]
+			UnityEngine.Debug.LogFormat(Tag + "�¼�:eventName:{0}", new object[]
 			{
 				eventName
 			});
